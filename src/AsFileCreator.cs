@@ -221,7 +221,7 @@ namespace ProjectAutoComplete
 			}
 			// Lines from readFile end in "\r\n", so this turns the previous last element
 			// "...]\r\n" into "...],\r\n" and keeps the array literal valid.
-			contents[lastElementIndex - 1] = contents[lastElementIndex - 1].Replace("\n", ",\n");
+			contents[lastElementIndex - 1] = contents[lastElementIndex - 1].Replace("\r\n", ",\r\n");
 			string imp = StrTool.AddTabSpace(1) + "import " + ConfigHelper.CommandClassPath + "." + windowName.ToUpper() + ";\n";
 			contents.Insert(lastImpIndex, imp);
 			// lastElementIndex + 1 equals the original "];" line index after the import insert, so
