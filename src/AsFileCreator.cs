@@ -238,10 +238,10 @@ namespace ProjectAutoComplete
 		{
 			string tag1 = StrTool.AddTabSpace(2);
 			string value1 = "\n" + tag1 + "/**\n" + tag1 + " * " + className + "窗体管理器\n" + tag1 + " **/\n" + tag1 +
-							"public function get " + className.ToLower() + "Mgr():UI" + className + "Manager" + StrTool.AddTabSpaceWithBrace(2, 1) +
+							"public function get " + className.ToLower() + "Mgr():UI" + className + "Manager" + StrTool.AddTabSpaceWithBrace(2, FileTemplate.LEFT) +
 							StrTool.AddTabSpace(3) + "if (!_winMgrDic[UI" + className + "Manager])\n" + StrTool.AddTabSpace(4) +
 							"_winMgrDic[UI" + className + "Manager] = new UI" + className + "Manager();\n" + StrTool.AddTabSpace(3) +
-							"return _winMgrDic[UI" + className + "Manager];" + StrTool.AddTabSpaceWithBrace(2, 2);
+							"return _winMgrDic[UI" + className + "Manager];" + StrTool.AddTabSpaceWithBrace(2, FileTemplate.RIGHT);
 
 			return value1;
 		}
@@ -250,10 +250,10 @@ namespace ProjectAutoComplete
 		{
 			string tag1 = StrTool.AddTabSpace(2);
 			string value1 = "\n" + tag1 + "/**\n" + tag1 + " * " + className + "模块请求类\n" + tag1 + " **/\n" + tag1 +
-							"public function get " + className.ToLower() + "Req():" + className + "Request" + StrTool.AddTabSpaceWithBrace(2, 1) +
+							"public function get " + className.ToLower() + "Req():" + className + "Request" + StrTool.AddTabSpaceWithBrace(2, FileTemplate.LEFT) +
 							StrTool.AddTabSpace(3) + "if (!_requestDic[" + className + "Request])\n" + StrTool.AddTabSpace(4) +
 							"_requestDic[" + className + "Request] = new " + className + "Request(_gameSocketMgr.sendString, _clubId, sendingStateHandler);\n" + StrTool.AddTabSpace(3) +
-							"return _requestDic[" + className + "Request];" + StrTool.AddTabSpaceWithBrace(2, 2);
+							"return _requestDic[" + className + "Request];" + StrTool.AddTabSpaceWithBrace(2, FileTemplate.RIGHT);
 
 			return value1;
 		}
