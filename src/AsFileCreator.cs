@@ -104,14 +104,14 @@ namespace ProjectAutoComplete
 
 			// 找到类最后的大括号
 			int lastRightBraceIndex = 0;
-			int bCount = 0;
+			int rightBraceCount = 0;
 			for (i = contents.Count - 1; i >= 0; i--)
 			{
 				// Counts lines with a "}" that is not in column 0, scanning from the end. The
 				// second one is taken to be the last method's closing brace, just inside the class
 				// brace.
-				if (contents[i].IndexOf("}") > 0) bCount++;
-				if (bCount == 2)
+				if (contents[i].IndexOf("}") > 0) rightBraceCount++;
+				if (rightBraceCount == 2)
 				{
 					lastRightBraceIndex = i;
 					break;
@@ -158,16 +158,16 @@ namespace ProjectAutoComplete
 			}
 
 			// 找到getXXXXReq方法最后一方法的大括号
-			int rBraceCount = 0;
-			int lastImpStateLineIndex = 0;
+			int rightBraceCount = 0;
+			int lastRightBraceIndex = 0;
 			for (i = contents.Count - 1; i >= 0; i--)
 			{
 				// Same second-"}"-from-the-end rule as modifyUIManager. It assumes the last member
 				// of NetWorkManager is a method.
-				if (contents[i].IndexOf("}") > 0) rBraceCount++;
-				if (rBraceCount == 2)
+				if (contents[i].IndexOf("}") > 0) rightBraceCount++;
+				if (rightBraceCount == 2)
 				{
-					lastImpStateLineIndex = i;
+					lastRightBraceIndex = i;
 					break;
 				}
 			}
@@ -175,7 +175,7 @@ namespace ProjectAutoComplete
 			contents.Insert(lastImpIndex, imp);
 			// + 2 accounts for the import line inserted just above, placing the getter right after
 			// the found brace.
-			contents.Insert(lastImpStateLineIndex + 2, addGetMethodForNewRequest(windowName));
+			contents.Insert(lastRightBraceIndex + 2, addGetMethodForNewRequest(windowName));
 
 			// 写入文件
 			writeFile(path, contents);
