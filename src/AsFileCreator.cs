@@ -236,36 +236,30 @@ namespace ProjectAutoComplete
 		#region 生成代码段
 		private static string addGetMethodForNewWinMgr(string className)
 		{
-			string tag1 = StrTool.AddTabSpace(2);
-			string value1 = "\n" + tag1 + "/**\n" + tag1 + " * " + className + "窗体管理器\n" + tag1 + " **/\n" + tag1 +
+			string tabSpace = StrTool.AddTabSpace(2);
+			return "\n" + tabSpace + "/**\n" + tabSpace + " * " + className + "窗体管理器\n" + tabSpace + " **/\n" + tabSpace +
 							"public function get " + className.ToLower() + "Mgr():UI" + className + "Manager" + StrTool.AddTabSpaceWithBrace(2, FileTemplate.LEFT) +
 							StrTool.AddTabSpace(3) + "if (!_winMgrDic[UI" + className + "Manager])\n" + StrTool.AddTabSpace(4) +
 							"_winMgrDic[UI" + className + "Manager] = new UI" + className + "Manager();\n" + StrTool.AddTabSpace(3) +
 							"return _winMgrDic[UI" + className + "Manager];" + StrTool.AddTabSpaceWithBrace(2, FileTemplate.RIGHT);
-
-			return value1;
 		}
 
 		private static string addGetMethodForNewRequest(string className)
 		{
-			string tag1 = StrTool.AddTabSpace(2);
-			string value1 = "\n" + tag1 + "/**\n" + tag1 + " * " + className + "模块请求类\n" + tag1 + " **/\n" + tag1 +
+			string tabSpace = StrTool.AddTabSpace(2);
+			return "\n" + tabSpace + "/**\n" + tabSpace + " * " + className + "模块请求类\n" + tabSpace + " **/\n" + tabSpace +
 							"public function get " + className.ToLower() + "Req():" + className + "Request" + StrTool.AddTabSpaceWithBrace(2, FileTemplate.LEFT) +
 							StrTool.AddTabSpace(3) + "if (!_requestDic[" + className + "Request])\n" + StrTool.AddTabSpace(4) +
 							"_requestDic[" + className + "Request] = new " + className + "Request(_gameSocketMgr.sendString, _clubId, sendingStateHandler);\n" + StrTool.AddTabSpace(3) +
 							"return _requestDic[" + className + "Request];" + StrTool.AddTabSpaceWithBrace(2, FileTemplate.RIGHT);
-
-			return value1;
 		}
 
 		private static string addNewResponseToHandlerList(string className)
 		{
-			string tag1 = StrTool.AddTabSpace(3);
+			string tabSpace = StrTool.AddTabSpace(3);
 			// No trailing comma is added, because this entry becomes the last element. A later run
 			// adds the comma via the Replace in modifyResponseConfig.
-			string value1 = tag1 + "// " + className + "响应类\n" + tag1 + "[" + className.ToUpper() + ".TYPE, " + className + "Response]\n";
-
-			return value1;
+			return tabSpace + "// " + className + "响应类\n" + tabSpace + "[" + className.ToUpper() + ".TYPE, " + className + "Response]\n";
 		}
 		#endregion
 
