@@ -281,11 +281,8 @@ namespace ProjectAutoComplete
 		// 写入文件
 		private static void writeFile(string path, string content)
 		{
-			FileStream fs = null;
-			StreamWriter sw = null;
-
-			fs = new FileStream(path, FileMode.Create, FileAccess.Write);
-			sw = new StreamWriter(fs);
+			FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write);
+			StreamWriter sw = new StreamWriter(fs);
 
 			// WriteLine appends one extra line ending, so each read-modify-write cycle adds a
 			// trailing blank line. StreamWriter defaults to UTF-8 without a BOM.
@@ -298,20 +295,17 @@ namespace ProjectAutoComplete
 		// 读取文件
 		private static List<string> readFile(string path)
 		{
-			FileStream fs = null;
-			StreamReader sr = null;
-
 			List<string> contents = new List<string>();
 
-			fs = new FileStream(path, FileMode.Open, FileAccess.Read);
-			sr = new StreamReader(fs, Encoding.UTF8);
+			FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read);
+			StreamReader sr = new StreamReader(fs, Encoding.UTF8);
 
-			string tmpStr = "";
-			while ((tmpStr = sr.ReadLine()) != null)
+			string line;
+			while ((line = sr.ReadLine()) != null)
 			{
 				// ReadLine strips line terminators, so "\r\n" is restored here. Files with "\n"
 				// endings come back as "\r\n".
-				contents.Add(tmpStr + "\r\n");
+				contents.Add(line + "\r\n");
 			}
 
 			sr.Close();
